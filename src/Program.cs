@@ -52,7 +52,7 @@ namespace util_setdb
 			{
 				// Passing no parent window means no setup dialog is shown. Mode 1 adds a user data
 				// source rather than a system one.
-				return SQLConfigDataSource(IntPtr.Zero, ODBC_Request_Modes.ODBC_ADD_DSN, ODBCDriver, "DSN=" + DataSourceName + ";DBQ=" + DatabasePath ?? "");
+				return SQLConfigDataSource(IntPtr.Zero, ODBC_Request_Modes.ODBC_ADD_DSN, ODBCDriver, "DSN=" + DataSourceName + ";DBQ=" + DatabasePath);
 			}
 			public static class ODBC_Request_Modes
 			{
